@@ -80,13 +80,13 @@ internal class MyType {
         passes = numbers_pkg.make_value__2(0d)._deep_clone();
         prompt = numbers_pkg.string_of(numbers_pkg.make_string_value(" ¿Que valor deseas buscar? "));
         target = ada_runtime_pkg.prompt_dialog(prompt, false)._deep_clone();
-        // The search stops on a hit or after count probes. It never tests left > right, so after a
-        // miss it keeps probing with a crossed range until the pass limit. Each probe halves the
-        // range, so count probes always cover a sorted array.
+        // The search stops on a hit, after count probes, or once left passes right after a miss.
+        // Each probe halves the range, so count probes always cover a sorted array.
         while (true) {
             bool done = numbers_pkg.Oeq(found, numbers_pkg.make_value__2(1d));
             if (!done) {
                 done = done | numbers_pkg.Oeq(passes, count);
+                done = done | numbers_pkg.Ogt(left, right);
             }
             if (done) {
                 break;

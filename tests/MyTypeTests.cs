@@ -29,8 +29,12 @@ public class MyTypeTests {
         Assert.Contains(" Elemento encontrado en la posición # 2", run("4\n9\n2\n5\n7\n5\n"));
     }
 
-    [Fact]
-    public void WithNoPositionsTheSearchFindsNothing() {
-        Assert.EndsWith(" Elemento no encontrado " + System.Environment.NewLine, run("0\n3\n"));
+    // No positions at all, a value below the smallest and one above the largest.
+    [Theory]
+    [InlineData("0\n3\n")]
+    [InlineData("4\n9\n2\n5\n7\n0\n")]
+    [InlineData("4\n9\n2\n5\n7\n10\n")]
+    public void ValueThatIsNotThereIsNotFound(string answers) {
+        Assert.EndsWith(" Elemento no encontrado " + System.Environment.NewLine, run(answers));
     }
 }
