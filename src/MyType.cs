@@ -83,12 +83,7 @@ internal class MyType {
         // The search stops on a hit, after count probes, or once left passes right after a miss.
         // Each probe halves the range, so count probes always cover a sorted array.
         while (true) {
-            bool done = numbers_pkg.Oeq(found, numbers_pkg.make_value__2(1d));
-            if (!done) {
-                done = done | numbers_pkg.Oeq(passes, count);
-                done = done | numbers_pkg.Ogt(left, right);
-            }
-            if (done) {
+            if (numbers_pkg.Oeq(found, numbers_pkg.make_value__2(1d)) || numbers_pkg.Oeq(passes, count) || numbers_pkg.Ogt(left, right)) {
                 break;
             }
             // Midpoint uses floor, so with left=1 and right=4 the probe is position 2. The probe
